@@ -12,8 +12,7 @@ using Vector4 = System.Numerics.Vector4;
 namespace quavovex.test1
 {
 	/// <summary>
-	/// The operator declares only its slots here; nothing in this class assigns Result, so any
-	/// conversion from Value must live outside this file.
+	/// Result counts up by one each time Value is greater than at the evaluation before.
 	/// </summary>
 	[Guid("bd863a03-c15d-4e25-b19a-2fc752bfedb3")]
     internal sealed class FloatToIncrementingInt : Instance<FloatToIncrementingInt>
@@ -26,5 +25,20 @@ namespace quavovex.test1
 		
         [Input(Guid = "83017ec7-f3bf-47a1-903b-c1348a108592")]
         public readonly InputSlot<float> Value = new InputSlot<float>();
+
+        public FloatToIncrementingInt()
+        {
+            Result.UpdateAction += Update;
+        }
+
+        private void Update(EvaluationContext context)
+        {
+            var value = Value.GetValue(context);
+            if (value > _lastValue)
+                Result.Value++;
+            _lastValue = value;
+        }
+
+        private float _lastValue;
     }
 }

@@ -12,8 +12,8 @@ using Vector4 = System.Numerics.Vector4;
 namespace quavovex.test1
 {
 	/// <summary>
-	/// Declares an image input, two colours and two integer inputs, plus one image output. Nothing
-	/// in this class reads the inputs or assigns ImageOut.
+	/// Index, wrapping round, picks ImageOut's look: 0 ImageIn as it is, 1 and 2 ImageIn with each
+	/// pixel multiplied by Color1 or Color2. With no image in, ImageOut stays empty.
 	/// </summary>
 	[Guid("2165301e-ea76-4bc4-a7cb-f6f8085a947d")]
 	internal sealed class PostProcessSwitcher : Instance<PostProcessSwitcher>
@@ -44,5 +44,27 @@ namespace quavovex.test1
         /// </summary>
         [Output(Guid = "adee90a5-a2df-431f-a095-0ba187a283c8")]
 	    public readonly Slot<Texture2D> ImageOut = new ();
+
+	    public PostProcessSwitcher()
+	    {
+	        ImageOut.UpdateAction += Update;
+	    }
+
+	    private void Update(EvaluationContext context)
+	    {
+	        var image = ImageIn.GetValue(context);
+	        var index = (Index.GetValue(context) % 3 + 3) % 3;
+	        if (image == null || index == 0)
+	        {
+	            ImageOut.Value = image;
+	            return;
+	        }
+
+	        var color = index == 1 ? Color1.GetValue(context) : Color2.GetValue(context);
+	        var result = new Texture2D(image.Width, image.Height);
+	        for (var i = 0; i < image.Pixels.Length; i++)
+	            result.Pixels[i] = image.Pixels[i] * color;
+	        ImageOut.Value = result;
+	    }
 	}
 }
